@@ -67,7 +67,7 @@ namespace Test
                 int nReverseNumber = Convert.ToInt32(reverseString(nNumber.ToString()));
 
                 // Plus original number with reversed number
-                int nResult = nNumber + nReverseNumber;
+                int nResult = checked(nNumber + nReverseNumber);
 
                 // The check runs only after an addition, so an input that is already a palindrome
                 // still gets one step: 11 gives 22. Example: 87, 165, 726, 1353, 4884.

@@ -51,14 +51,15 @@ namespace Test
         [Fact]
         public void BadInputPrintsMessageAndAsksAgain()
         {
-            string sOutput = Run("5", "y", "abc", "y", "-12", "y", "89", "y", "10", "n");
+            string sOutput = Run("5", "y", "abc", "y", "-12", "y", "89", "y", "1000000002", "y", "10", "n");
 
             string[] sMessages =
             {
                 "Please check the digit count.It should be more than one.",
                 "The input string 'abc' was not in a correct format.",
                 "The input string '21-' was not in a correct format.",
-                "Value was either too large or too small for an Int32."
+                "Value was either too large or too small for an Int32.",
+                "Arithmetic operation resulted in an overflow."
             };
             foreach (string sMessage in sMessages)
             {
